@@ -124,13 +124,12 @@ namespace FileVersionManage {
             // reload, whatever the text box holds.
             RootDir = RootDir_textBox.Text;
             string NameTag = null;
-            ulong MVFListHas;
             ListViewItem viewItem = null;
-            ListViewItem viewItem2 = null;
             List<ListViewItem> viewItemTemp = new List<ListViewItem>();
 
             DirectoryInfo DirInfo = new DirectoryInfo(RootDir);
-            var FilesInfo = DirInfo.EnumerateFiles("*.*", SearchOption.AllDirectories);
+            var FilesInfo = DirInfo.EnumerateFiles("*.*", SearchOption.AllDirectories)
+                .OrderBy(f => f.DirectoryName, StringComparer.OrdinalIgnoreCase).ThenBy(f => f.Name, StringComparer.OrdinalIgnoreCase);
             AllFiles_listView.BeginUpdate();
             AllFiles_listView.Items.Clear();
             MultiVersionFiles_listView.BeginUpdate();
@@ -164,39 +163,47 @@ namespace FileVersionManage {
                     if (info.Version > 0) {
                         NameTag = info.Name;
                     }
-                    // A different Name ends the group. The previous file is its last member and is
-                    // added here before marking.
-                    if (viewItemTemp.Count > 0) {
-                        viewItemTemp.Add((ListViewItem)viewItem.Clone());
-                        MVFListHas = 0;
-                        //把最高版本的标记为不勾选
-                        foreach (ListViewItem i in viewItemTemp) {
-                            MyFileInfo j = (MyFileInfo)i.Tag;
-                            // Strict > keeps the first of equal highest versions unchecked.
-                            if (j.Version > MVFListHas) {
-                                viewItem2 = i;
-                                MVFListHas = j.Version;
-                            }
-                            // ViewItem2 links the clone so checks and colors stay mirrored between
-                            // both lists.
-                            j.ViewItem2 = i;
-                            MultiVersionFiles_listView.Items.Add(i);
-                            // Every member is checked for deletion first, then the newest is
-                            // unchecked.
-                            ListView_SetChecked(j, true);
-                        }
-                        ListView_SetChecked((MyFileInfo)viewItem2.Tag, false);
-                        viewItemTemp.Clear();
-                    }
+                    AddMultiVersionFiles(viewItemTemp, viewItem);
                 }
                 
                 AllFiles_listView.Items.Add(item);
                 viewItem = item;
             }
+            AddMultiVersionFiles(viewItemTemp, viewItem);
 
             MainForm_ResizeEnd(sender, e);
             AllFiles_listView.EndUpdate();
             MultiVersionFiles_listView.EndUpdate();
+        }
+
+        //把一组多版本文件添加到多版本文件列表, 勾选最高版本以外的文件
+        private void AddMultiVersionFiles(List<ListViewItem> viewItemTemp, ListViewItem viewItem) {
+            ulong MVFListHas;
+            ListViewItem viewItem2 = null;
+            // A different Name or the end of the files ends the group. The previous file is its
+            // last member and is added here before marking.
+            if (viewItemTemp.Count > 0) {
+                viewItemTemp.Add((ListViewItem)viewItem.Clone());
+                MVFListHas = 0;
+                //把最高版本的标记为不勾选
+                foreach (ListViewItem i in viewItemTemp) {
+                    MyFileInfo j = (MyFileInfo)i.Tag;
+                    // Strict > keeps the first of equal highest versions unchecked.
+                    if (j.Version > MVFListHas) {
+                        viewItem2 = i;
+                        MVFListHas = j.Version;
+                    }
+                    // ViewItem2 links the clone so checks and colors stay mirrored between
+                    // both lists.
+                    j.ViewItem2 = i;
+                    MultiVersionFiles_listView.Items.Add(i);
+                    // Every member is checked for deletion first, then the newest is
+                    // unchecked.
+                    ListView_SetChecked(j, true);
+                }
+                ListView_SetChecked((MyFileInfo)viewItem2.Tag, false);
+                viewItemTemp.Clear();
+            }
         }
 
         //选择目录按钮

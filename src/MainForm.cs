@@ -43,7 +43,7 @@ namespace FileVersionManage {
                 RootDir_textBox.Text = SelfPath;
             }
 
-            ExcludeFiles_textBox.Lines = AppSettings.Settings.AllKeys;
+            ExcludeFiles_textBox.Text = string.Concat(AppSettings.Settings.AllKeys.Where(Key => Key != "").Select(Key => Key + "\r\n"));
             if (!yg.Str.Matchs(ExcludeFiles_textBox.Text, yg.Str.MatchMode.IgnoreCaseContains, new string[] { "desktop.ini" })) {
                 ExcludeFiles_textBox.AppendText("desktop.ini\r\n");
             }

@@ -127,9 +127,17 @@ namespace FileVersionManage {
             ListViewItem viewItem = null;
             List<ListViewItem> viewItemTemp = new List<ListViewItem>();
 
-            DirectoryInfo DirInfo = new DirectoryInfo(RootDir);
-            var FilesInfo = DirInfo.EnumerateFiles("*.*", SearchOption.AllDirectories)
-                .OrderBy(f => f.DirectoryName, StringComparer.OrdinalIgnoreCase).ThenBy(f => f.Name, StringComparer.OrdinalIgnoreCase);
+            List<FileInfo> FilesInfo;
+            try {
+                DirectoryInfo DirInfo = new DirectoryInfo(RootDir);
+                FilesInfo = DirInfo.EnumerateFiles("*.*", SearchOption.AllDirectories)
+                    .OrderBy(f => f.DirectoryName, StringComparer.OrdinalIgnoreCase).ThenBy(f => f.Name, StringComparer.OrdinalIgnoreCase).ToList();
+            } catch (Exception ex) {
+                // A missing or unreadable folder leaves both lists empty, so no row of an earlier
+                // folder is deleted under the new RootDir.
+                FilesInfo = new List<FileInfo>();
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             AllFiles_listView.BeginUpdate();
             AllFiles_listView.Items.Clear();
             MultiVersionFiles_listView.BeginUpdate();
@@ -152,22 +160,23 @@ namespace FileVersionManage {
 
                 //判断是否同一文件不同版本
                 if (NameTag == info.Name) {
-                    // Groups form only among consecutive files in enumeration order. NameTag is
-                    // set only by a file with Version > 0, so viewItem, the previous file's row,
-                    // is not null here. A ListViewItem belongs to one ListView only, so the second
-                    // list gets a clone that keeps the same MyFileInfo in Tag.
+                    // Groups form among files in enumeration order, with unversioned files of
+                    // other names between them left out. NameTag is set only by a file with
+                    // Version > 0, so viewItem, the last row with this Name, is not null here. A
+                    // ListViewItem belongs to one ListView only, so the second list gets a clone
+                    // that keeps the same MyFileInfo in Tag.
                     viewItemTemp.Add((ListViewItem)viewItem.Clone());
                 } else {
-                    // Only versioned files can start a group. Unversioned files leave NameTag as
-                    // it was.
+                    // Only versioned files can start a group. Unversioned files leave NameTag and
+                    // the open group as they were.
                     if (info.Version > 0) {
                         NameTag = info.Name;
+                        AddMultiVersionFiles(viewItemTemp, viewItem);
                     }
-                    AddMultiVersionFiles(viewItemTemp, viewItem);
                 }
                 
                 AllFiles_listView.Items.Add(item);
-                viewItem = item;
+                if (NameTag == info.Name) { viewItem = item; }
             }
             AddMultiVersionFiles(viewItemTemp, viewItem);
 
@@ -180,8 +189,9 @@ namespace FileVersionManage {
         private void AddMultiVersionFiles(List<ListViewItem> viewItemTemp, ListViewItem viewItem) {
             ulong MVFListHas;
             ListViewItem viewItem2 = null;
-            // A different Name or the end of the files ends the group. The previous file is its
-            // last member and is added here before marking.
+            // A versioned file of a different Name or the end of the files ends the group.
+            // viewItem, the last file of the group's Name, is its last member and is added here
+            // before marking.
             if (viewItemTemp.Count > 0) {
                 viewItemTemp.Add((ListViewItem)viewItem.Clone());
                 MVFListHas = 0;
@@ -282,13 +292,13 @@ namespace FileVersionManage {
                     if (txt != null) {
                         ExcludeFiles_textBox.AppendText(yg.Str.AddLine(txt, null));
                     }
-                    // Rows leave the list only. The file stays on disk, and an added exclusion
-                    // applies at the next reload.
+                    // Rows leave both lists only, so the file is no longer deleted. It stays on
+                    // disk, and an added exclusion applies at the next reload.
                     if (info.ViewItem != null) {
                         if (info.ViewItem2 != null) {
-                            listView.Items.Remove(info.ViewItem2);
+                            MultiVersionFiles_listView.Items.Remove(info.ViewItem2);
                         }
-                        listView.Items.Remove(info.ViewItem);
+                        AllFiles_listView.Items.Remove(info.ViewItem);
                     }
                 }
             } else {

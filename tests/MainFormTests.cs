@@ -74,6 +74,20 @@ public class MainFormTests : IDisposable {
         }
     }
 
+    //模态窗口出现时对它执行 act
+    private System.Windows.Forms.Timer OnDialog(Action<Form> act) {
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (sender, e) => {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Form);
+            if (dialog != null) {
+                timer.Stop();
+                act(dialog);
+            }
+        };
+        timer.Start();
+        return timer;
+    }
+
     [Fact]
     public void Start_ReadsFolderAndExclusionsFromConfig() {
         Files("a.txt", "sub/b.txt", "skip.txt", "desktop.ini");
@@ -95,6 +109,14 @@ public class MainFormTests : IDisposable {
         Assert.Equal(new[] { "Tool_v1.0.zip", "sub/deeper/a.txt" }, Rows(AllList));
         string time = File.GetLastWriteTime(Path.Combine(Root, "Tool_v1.0.zip")).ToString("yyyy/MM/dd HH:mm:ss");
         Assert.Equal(new[] { "Tool_v1.0.zip", "Tool", "1.0", "1.5 KB", time }, Row(AllList, "Tool_v1.0.zip"));
+
+        string shown = null;
+        Get<TextBox>("RootDir_textBox").Text = Path.Combine(Root, "missing");
+        using (OnDialog(dialog => { shown = dialog.Text; dialog.Close(); })) {
+            Get<Button>("ReLoad_button").PerformClick();
+        }
+        Assert.Equal(Form.Text, shown);
+        Assert.Empty(Rows(AllList));
     }
 
     [Fact]
@@ -112,17 +134,17 @@ public class MainFormTests : IDisposable {
 
     [Fact]
     public void MultiVersion_GroupsAllButNewestCheckedAndMirrorsChecks() {
-        Files("tool_v1.0.zip", "tool_v1.2.zip", "tool_v2.0.zip", "readme.txt", "zz/app-3.1.txt", "zz/app-3.2.txt");
+        Files("tool_v1.0.zip", "tool_v1.2.zip", "tool_v2.0.zip", "readme.txt", "yy/app-3.0.txt", "yy/app-3.1.txt", "yy/notes.txt", "zz/app-3.2.txt");
         Start(Root);
 
-        Assert.Equal(new[] { "tool_v1.0.zip", "tool_v1.2.zip", "tool_v2.0.zip", "zz/app-3.1.txt", "zz/app-3.2.txt" }, Rows(MultiList));
-        Assert.Equal(new[] { "tool_v1.0.zip", "tool_v1.2.zip", "zz/app-3.1.txt" }, Rows(AllList, true));
+        Assert.Equal(new[] { "tool_v1.0.zip", "tool_v1.2.zip", "tool_v2.0.zip", "yy/app-3.0.txt", "yy/app-3.1.txt", "zz/app-3.2.txt" }, Rows(MultiList));
+        Assert.Equal(new[] { "tool_v1.0.zip", "tool_v1.2.zip", "yy/app-3.0.txt", "yy/app-3.1.txt" }, Rows(AllList, true));
         Assert.Equal(Rows(AllList, true), Rows(MultiList, true));
         Assert.Equal(Color.CadetBlue, MultiList.Items[0].BackColor);
 
         MultiList.Items[2].Checked = true;
         AllList.Items[1].Checked = false;
-        Assert.Equal(new[] { "tool_v1.2.zip", "tool_v2.0.zip", "zz/app-3.1.txt" }, Rows(AllList, true));
+        Assert.Equal(new[] { "tool_v1.2.zip", "tool_v2.0.zip", "yy/app-3.0.txt", "yy/app-3.1.txt" }, Rows(AllList, true));
         Assert.Equal(Rows(AllList, true), Rows(MultiList, true));
     }
 
@@ -131,17 +153,9 @@ public class MainFormTests : IDisposable {
         Start(Root);
         TextBox box = Get<TextBox>("RootDir_textBox");
         box.Text = "elsewhere";
-        var timer = new System.Windows.Forms.Timer { Interval = 200 };
-        timer.Tick += (sender, e) => {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Form);
-            if (dialog != null) {
-                timer.Stop();
-                ((Button)dialog.AcceptButton).PerformClick();
-            }
-        };
-        timer.Start();
-        Get<Button>("RootDir_button").PerformClick();
-        timer.Dispose();
+        using (OnDialog(dialog => ((Button)dialog.AcceptButton).PerformClick())) {
+            Get<Button>("RootDir_button").PerformClick();
+        }
 
         Assert.Equal(Root, box.Text);
     }
@@ -208,6 +222,18 @@ public class MainFormTests : IDisposable {
         Assert.Equal(new[] { "sub/c.txt" }, Rows(AllList));
         Assert.Equal("desktop.ini\r\n" + added, ExcludeBox.Text);
         Assert.Equal(3, Directory.GetFiles(Root, "*", SearchOption.AllDirectories).Length);
+    }
+
+    [Fact]
+    public void Menu_RemovingFromMultiVersionListRemovesTwinFromAllFiles() {
+        Files("tool_v1.0.zip", "tool_v2.0.zip");
+        Start(Root);
+        Get<RadioButton>("MultiVersionFiles_radioButton").Checked = true;
+        Select(MultiList, "tool_v1.0.zip");
+        MenuClick(MultiList, "DeleteItem_MenuItem");
+
+        Assert.Equal(new[] { "tool_v2.0.zip" }, Rows(MultiList));
+        Assert.Equal(new[] { "tool_v2.0.zip" }, Rows(AllList));
     }
 
     [Fact]

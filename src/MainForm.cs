@@ -187,31 +187,31 @@ namespace FileVersionManage {
 
         //把一组多版本文件添加到多版本文件列表, 勾选最高版本以外的文件
         private void AddMultiVersionFiles(List<ListViewItem> viewItemTemp, ListViewItem viewItem) {
-            ulong MVFListHas;
-            ListViewItem viewItem2 = null;
+            ulong MaxVersion;
+            ListViewItem MaxVersionItem = null;
             // A versioned file of a different Name or the end of the files ends the group.
             // viewItem, the last file of the group's Name, is its last member and is added here
             // before marking.
             if (viewItemTemp.Count > 0) {
                 viewItemTemp.Add((ListViewItem)viewItem.Clone());
-                MVFListHas = 0;
+                MaxVersion = 0;
                 //把最高版本的标记为不勾选
-                foreach (ListViewItem i in viewItemTemp) {
-                    MyFileInfo j = (MyFileInfo)i.Tag;
+                foreach (ListViewItem item in viewItemTemp) {
+                    MyFileInfo info = (MyFileInfo)item.Tag;
                     // Strict > keeps the first of equal highest versions unchecked.
-                    if (j.Version > MVFListHas) {
-                        viewItem2 = i;
-                        MVFListHas = j.Version;
+                    if (info.Version > MaxVersion) {
+                        MaxVersionItem = item;
+                        MaxVersion = info.Version;
                     }
                     // ViewItem2 links the clone so checks and colors stay mirrored between
                     // both lists.
-                    j.ViewItem2 = i;
-                    MultiVersionFiles_listView.Items.Add(i);
+                    info.ViewItem2 = item;
+                    MultiVersionFiles_listView.Items.Add(item);
                     // Every member is checked for deletion first, then the newest is
                     // unchecked.
-                    ListView_SetChecked(j, true);
+                    ListView_SetChecked(info, true);
                 }
-                ListView_SetChecked((MyFileInfo)viewItem2.Tag, false);
+                ListView_SetChecked((MyFileInfo)MaxVersionItem.Tag, false);
                 viewItemTemp.Clear();
             }
         }

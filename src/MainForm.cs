@@ -355,12 +355,11 @@ namespace FileVersionManage {
                     // Every run of one to four dot-joined numbers in the name is a candidate. The
                     // largest converted value wins, and a run that ToVersionLong rejects is
                     // skipped by the empty catch.
-                    string VerStr2 = match.Value;
                     try {
-                        VerLN = yg.Str.ToVersionLong(VerStr2);
+                        VerLN = yg.Str.ToVersionLong(match.Value);
                         if (VerLN > Version) {
                             Version = VerLN;
-                            VerStr = VerStr2;
+                            VerStr = match.Value;
                         }
                     } catch { }
                 }
